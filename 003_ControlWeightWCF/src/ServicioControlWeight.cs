@@ -218,6 +218,96 @@ namespace ControlWeight.WCF {
         }
 
         /// <summary>
+        /// Funció afegir matricula
+        /// </summary>
+        /// <param name="matricula">Objecte matricula</param>
+        /// <returns>Retorna true si s'ha enregistrat correctament</returns>
+        public bool AfegirMatricula(Matricula matricula) {
+            try {
+                using(var db = new ControlWeightEntities()) {
+                    db.Matriculas.Add(matricula);
+                    db.SaveChanges();
+                }
+                return true;
+            } catch(Exception) {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Funció eliminar matricula
+        /// </summary>
+        /// <param name="matricula">Matricula</param>
+        /// <returns>Retorna true si s'ha eliminat correctament</returns>
+        public bool EliminarMatricula(string matricula) {
+            try {
+                using(var db = new ControlWeightEntities()) {
+                    var dbMatricula = db.Matriculas.Single(o => o.Matricula1 == matricula);
+                    db.Matriculas.Remove(dbMatricula);
+                    db.SaveChanges();
+                }
+                return true;
+            } catch(Exception) {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Funció llistar matricules
+        /// </summary>
+        /// <returns>Retorna la llista de matricules</returns>
+        public string[] LlistaMatricules() {
+            using(var db = new ControlWeightEntities()) {
+                var m_matricules = new List<string>();
+                foreach(var matricula in db.Matriculas) {
+                    m_matricules.Add(matricula.Matricula1);
+                }
+                return m_matricules.OrderBy(q => q).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Funció consultar matricula
+        /// </summary>
+        /// <param name="matricula">Matricula</param>
+        /// <returns>Retorna la llista de matricules</returns>
+        public string[] ConsultarMatricula(string matricula) {
+            var m_matricules = new List<string>();
+            using(var db = new ControlWeightEntities()) {
+                try {
+                    var dbMatricula = db.Matriculas.Single(o => o.Matricula1 == matricula);
+                    m_matricules.Add(dbMatricula.Matricula1);
+                } catch(Exception ex) {
+                    Console.WriteLine(ex.ToString());
+                }
+            }
+            return m_matricules.ToArray();
+        }
+
+        /// <summary>
+        /// Funció actualitzar matricula
+        /// </summary>
+        /// <param name="matricula">Objecte matricula</param>
+        /// <returns>Retorna true si s'ha actualitzat correctament</returns>
+        public bool ActualitzarMatricula(Matricula matricula) {
+            using(var db = new ControlWeightEntities()) {
+                try {
+                    var dbMatricula = db.Matriculas.Single(o => o.Matricula1 == matricula.Matricula1);
+                    dbMatricula.Fabrica = matricula.Fabrica;
+                    dbMatricula.Tara = matricula.Tara;
+                    dbMatricula.Transportista = matricula.Transportista;
+                    dbMatricula.PesoMaximo = matricula.PesoMaximo;
+                    dbMatricula.Matricula_Remolque = matricula.Matricula_Remolque;
+                    db.SaveChanges();
+                    return true;
+                } catch(Exception ex) {
+                    Console.WriteLine(ex.ToString());
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
         /// Funció afegir proveidor
         /// </summary>
         /// <param name="proveidor">Objecte proveidor</param>
@@ -896,6 +986,33 @@ namespace ControlWeight.WCF {
                 db.SaveChanges();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Funció llistar comandes
+        /// </summary>
+        /// <returns>Retorna la llista de comandes</returns>
+        public List<Pedido> LlistaComandes() {
+            using(var db = new ControlWeightEntities()) {
+                var m_comandes = new List<Pedido>();
+                foreach(var comanda in db.Pedidos) {
+                    Pedido aux = new Pedido();
+                    aux.Fabrica = comanda.Fabrica;
+                    aux.Pedido1 = comanda.Pedido1;
+                    aux.Linea_Pedido = comanda.Linea_Pedido;
+                    aux.Proveedor = comanda.Proveedor;
+                    aux.Articulo = comanda.Articulo;
+                    aux.Cantidad_Pedida = comanda.Cantidad_Pedida;
+                    aux.Tipo_Unidad = comanda.Tipo_Unidad;
+                    aux.Numero_Bultos = comanda.Numero_Bultos;
+                    aux.Cantidad_Entregada = comanda.Cantidad_Entregada;
+                    aux.Tipo_Portes = comanda.Tipo_Portes;
+                    aux.Numero_Albaran = comanda.Numero_Albaran;
+                    aux.Marca_Borrado = comanda.Marca_Borrado;
+                    m_comandes.Add(aux);
+                }
+                return m_comandes;
+            }
         }
 
         /// <summary>

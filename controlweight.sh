@@ -1,0 +1,66 @@
+#!/usr/bin/env bash
+# ControlWeight: install, database, service and tests on Debian.
+#   bash controlweight.sh test      installs what is missing, builds the solution, runs the tests
+#   bash controlweight.sh service   starts PostgreSQL (database made from 003's SQL when absent), then the service
+#   bash controlweight.sh smtp      starts the SMTP stand-in in the foreground (messages in stubs/mail/)
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+
+install() {
+    local pkgs=""
+    command -v mono >/dev/null || pkgs="$pkgs mono-complete"
+    command -v pg_ctlcluster >/dev/null || pkgs="$pkgs postgresql"
+    python3 -c 'import aiosmtpd' 2>/dev/null || [ -e /usr/lib/python3/dist-packages/aiosmtpd ] || pkgs="$pkgs python3-aiosmtpd"
+    command -v gcc >/dev/null || pkgs="$pkgs gcc"
+    command -v openssl >/dev/null || pkgs="$pkgs openssl"
+    if [ -n "$pkgs" ]; then
+        apt-get update -qq
+        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $pkgs >/dev/null
+    fi
+}
+
+psql_pg() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 "$@"; }
+
+database() {
+    pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
+    psql_pg -tc "SELECT 1 FROM pg_roles WHERE rolname = 'controlweight'" | grep -q 1 ||
+        psql_pg -c "CREATE ROLE controlweight LOGIN PASSWORD 'controlweight'"
+    if [ "${1:-}" = fresh ]; then
+        psql_pg -c 'DROP DATABASE IF EXISTS "ControlWeight"'
+    fi
+    if ! psql_pg -tc "SELECT 1 FROM pg_database WHERE datname = 'ControlWeight'" | grep -q 1; then
+        psql_pg -c 'CREATE DATABASE "ControlWeight" OWNER controlweight'
+        PGPASSWORD=controlweight psql -q -v ON_ERROR_STOP=1 -h localhost -U controlweight -d ControlWeight -f 003_ControlWeightWCF/ControlWeight.sql
+    fi
+}
+
+service_exe=003_ControlWeightWCF/bin/Debug/net48/ControlWeight.WCF.exe
+
+case "${1:-}" in
+    service)
+        install
+        database
+        [ -f "$service_exe" ] || dotnet build -v q 003_ControlWeightWCF/ControlWeight.WCF.csproj
+        exec mono "$service_exe"
+        ;;
+    test)
+        install
+        dotnet build ControlWeight.sln
+        database fresh
+        pids=""
+        trap 'kill $pids 2>/dev/null || true' EXIT
+        mono "$service_exe" > /tmp/controlweight-service.log 2>&1 &
+        pids="$pids $!"
+        for i in $(seq 60); do
+            (echo > /dev/tcp/127.0.0.1/8733) 2>/dev/null && break
+            sleep 1
+        done
+        dotnet test --no-build tests/ControlWeight.Tests/ControlWeight.Tests.csproj
+        ;;
+    *)
+        sed -n '2,5p' "$0"
+        exit 2
+        ;;
+esac
