@@ -2,7 +2,7 @@
 # ControlWeight: install, database, service and tests on Debian.
 #   bash controlweight.sh test      installs what is missing, builds the solution, runs the tests
 #   bash controlweight.sh service   starts PostgreSQL (database made from 003's SQL when absent), then the service
-#   bash controlweight.sh smtp      starts the SMTP stand-in in the foreground (messages in stubs/mail/)
+#   bash controlweight.sh smtp      starts the SMTP stand-in in the foreground (messages in /tmp/controlweight/mail/)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
@@ -12,7 +12,7 @@ install() {
     local pkgs=""
     command -v mono >/dev/null || pkgs="$pkgs mono-complete"
     command -v pg_ctlcluster >/dev/null || pkgs="$pkgs postgresql"
-    python3 -c 'import aiosmtpd' 2>/dev/null || [ -e /usr/lib/python3/dist-packages/aiosmtpd ] || pkgs="$pkgs python3-aiosmtpd"
+    /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null || pkgs="$pkgs python3-aiosmtpd"
     command -v gcc >/dev/null || pkgs="$pkgs gcc"
     command -v openssl >/dev/null || pkgs="$pkgs openssl"
     if [ -n "$pkgs" ]; then
@@ -24,7 +24,10 @@ install() {
 psql_pg() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 "$@"; }
 
 database() {
-    pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
+    if ! pg_ctlcluster 15 main status >/dev/null 2>&1; then
+        pg_ctlcluster 15 main start
+        pg_started=1
+    fi
     psql_pg -tc "SELECT 1 FROM pg_roles WHERE rolname = 'controlweight'" | grep -q 1 ||
         psql_pg -c "CREATE ROLE controlweight LOGIN PASSWORD 'controlweight'"
     if [ "${1:-}" = fresh ]; then
@@ -37,6 +40,15 @@ database() {
 }
 
 service_exe=003_ControlWeightWCF/bin/Debug/net48/ControlWeight.WCF.exe
+run=/tmp/controlweight
+
+smtp() {
+    mkdir -p $run
+    [ -f $run/smtp.crt ] || openssl req -x509 -newkey rsa:2048 -nodes -days 365 -subj /CN=localhost \
+        -addext subjectAltName=DNS:localhost -keyout $run/smtp.key -out $run/smtp.crt 2>/dev/null
+    cert-sync --quiet --user $run/smtp.crt
+    exec /usr/bin/python3 stubs/smtp/smtp_standin.py $run/mail $run/smtp.crt $run/smtp.key
+}
 
 case "${1:-}" in
     service)
@@ -48,16 +60,23 @@ case "${1:-}" in
     test)
         install
         dotnet build ControlWeight.sln
-        database fresh
         pids=""
-        trap 'kill $pids 2>/dev/null || true' EXIT
+        database fresh
+        trap 'kill $pids 2>/dev/null || true; [ -z "${pg_started:-}" ] || pg_ctlcluster 15 main stop' EXIT
+        rm -rf $run/mail
         mono "$service_exe" > /tmp/controlweight-service.log 2>&1 &
+        pids="$pids $!"
+        smtp > /tmp/controlweight-smtp.log 2>&1 &
         pids="$pids $!"
         for i in $(seq 60); do
             (echo > /dev/tcp/127.0.0.1/8733) 2>/dev/null && break
             sleep 1
         done
         dotnet test --no-build tests/ControlWeight.Tests/ControlWeight.Tests.csproj
+        ;;
+    smtp)
+        install
+        smtp
         ;;
     *)
         sed -n '2,5p' "$0"

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net.Mail;
 using System.Net;
+using System.Configuration;
 
 namespace ControlWeight.BL
 {
@@ -29,7 +30,7 @@ namespace ControlWeight.BL
 
             mm.From = new MailAddress("pesatge.avisos@mail.example");
 
-            SmtpClient sc = new SmtpClient("smtp.live.com");
+            SmtpClient sc = new SmtpClient(ConfigurationManager.AppSettings["SMTP_HOST"]);
             sc.Port = 25;
             sc.EnableSsl = true; //Agregamos soporte SSL que es el que hace que se pueda enviar correo
             sc.Credentials = new NetworkCredential("pesatge.avisos@mail.example", "YOUR_SMTP_PASSWORD");

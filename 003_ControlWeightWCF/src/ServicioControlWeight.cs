@@ -1248,6 +1248,7 @@ namespace ControlWeight.WCF {
                 try {
                     var dbUsuari = db.Usuarios.Single(o => o.usuari == codiUsuari);
                     Usuario aux = new Usuario();
+                    aux.usuari = dbUsuari.usuari;
                     aux.nom = dbUsuari.nom;
                     aux.pass = dbUsuari.pass;
                     aux.email = dbUsuari.email;
