@@ -63,7 +63,13 @@ case "${1:-}" in
         pids=""
         database fresh
         trap 'kill $pids 2>/dev/null || true; [ -z "${pg_started:-}" ] || pg_ctlcluster 15 main stop' EXIT
-        rm -rf $run/mail
+        rm -rf $run/mail $run/*.log
+        mkdir -p $run
+        gcc -shared -fPIC -o $run/modemlines.so stubs/serial/modemlines.c -ldl
+        /usr/bin/python3 stubs/serial/device_standin.py /tmp/controlweight-bascula $run/bascula.log "ST, 024000kg" > /dev/null &
+        pids="$pids $!"
+        /usr/bin/python3 stubs/serial/device_standin.py /tmp/controlweight-targeta $run/targeta.log "CR, 004711" > /dev/null &
+        pids="$pids $!"
         mono "$service_exe" > /tmp/controlweight-service.log 2>&1 &
         pids="$pids $!"
         smtp > /tmp/controlweight-smtp.log 2>&1 &
@@ -72,7 +78,7 @@ case "${1:-}" in
             (echo > /dev/tcp/127.0.0.1/8733) 2>/dev/null && break
             sleep 1
         done
-        dotnet test --no-build tests/ControlWeight.Tests/ControlWeight.Tests.csproj
+        LD_PRELOAD=$run/modemlines.so dotnet test --no-build tests/ControlWeight.Tests/ControlWeight.Tests.csproj
         ;;
     smtp)
         install
