@@ -861,6 +861,7 @@ namespace ControlWeight.WCF {
                 try {
                     var query = from o in db.Movimientos
                                 where o.Fecha == movimDia
+                                orderby o.NumeroDia
                                 select new {
                                     o.NumeroDia
                                 };
