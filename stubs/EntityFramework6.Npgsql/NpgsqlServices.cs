@@ -39,11 +39,6 @@ namespace Npgsql
             return new NpgsqlProviderManifest();
         }
 
-        protected override bool DbDatabaseExists(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            return true;
-        }
-
         internal static NpgsqlDbType TipusParametre(TypeUsage tipus)
         {
             switch (((PrimitiveType)tipus.EdmType).PrimitiveTypeKind)
