@@ -5,7 +5,6 @@
 #   bash controlweight.sh smtp      starts the SMTP stand-in in the foreground (messages in /tmp/controlweight/mail/)
 set -euo pipefail
 cd "$(dirname "$0")"
-ROOT=$(pwd)
 export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 
 install() {
@@ -54,7 +53,7 @@ case "${1:-}" in
     service)
         install
         database
-        [ -f "$service_exe" ] || dotnet build -v q 003_ControlWeightWCF/ControlWeight.WCF.csproj
+        dotnet build -v q 003_ControlWeightWCF/ControlWeight.WCF.csproj
         exec mono "$service_exe"
         ;;
     test)
@@ -74,9 +73,11 @@ case "${1:-}" in
         pids="$pids $!"
         smtp > /tmp/controlweight-smtp.log 2>&1 &
         pids="$pids $!"
-        for i in $(seq 60); do
-            (echo > /dev/tcp/127.0.0.1/8733) 2>/dev/null && break
-            sleep 1
+        for port in 8733 25; do
+            for i in $(seq 60); do
+                (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break
+                sleep 1
+            done
         done
         LD_PRELOAD=$run/modemlines.so dotnet test --no-build tests/ControlWeight.Tests/ControlWeight.Tests.csproj
         ;;
