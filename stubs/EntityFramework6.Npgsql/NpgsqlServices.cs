@@ -136,21 +136,21 @@ namespace Npgsql
             {
                 var ins = (DbInsertCommandTree)tree;
                 var clausules = ins.SetClauses.Cast<DbSetClause>().ToList();
-                return "INSERT INTO " + Taula(ins.Target) + " (" +
+                return "INSERT INTO " + From(ins.Target.Expression) + " (" +
                        string.Join(", ", clausules.Select(c => Q(((DbPropertyExpression)c.Property).Property.Name))) + ") VALUES (" +
                        string.Join(", ", clausules.Select(c => Valor(c.Value))) + ")" + Returning(ins.Returning);
             }
             if (tree is DbUpdateCommandTree)
             {
                 var upd = (DbUpdateCommandTree)tree;
-                return "UPDATE " + Taula(upd.Target) + " AS " + Q(upd.Target.VariableName) + " SET " +
+                return "UPDATE " + From(upd.Target.Expression) + " AS " + Q(upd.Target.VariableName) + " SET " +
                        string.Join(", ", upd.SetClauses.Cast<DbSetClause>().Select(c => Q(((DbPropertyExpression)c.Property).Property.Name) + " = " + Valor(c.Value))) +
                        " WHERE " + Escalar(upd.Predicate) + Returning(upd.Returning);
             }
             if (tree is DbDeleteCommandTree)
             {
                 var del = (DbDeleteCommandTree)tree;
-                return "DELETE FROM " + Taula(del.Target) + " AS " + Q(del.Target.VariableName) + " WHERE " + Escalar(del.Predicate);
+                return "DELETE FROM " + From(del.Target.Expression) + " AS " + Q(del.Target.VariableName) + " WHERE " + Escalar(del.Predicate);
             }
             throw new NotSupportedException(tree.CommandTreeKind.ToString());
         }
@@ -164,11 +164,6 @@ namespace Npgsql
             var fila = (DbNewInstanceExpression)returning;
             var camps = ((RowType)fila.ResultType.EdmType).Properties;
             return " RETURNING " + string.Join(", ", fila.Arguments.Select((a, i) => Q(((DbPropertyExpression)a).Property.Name) + " AS " + Q(camps[i].Name)));
-        }
-
-        private string Taula(DbExpressionBinding target)
-        {
-            return From(target.Expression);
         }
 
         private static string Q(string nom)
