@@ -20,7 +20,7 @@ namespace ControlWeight.BL
         /// <summary>
         /// Opens the port named by PORT_1 at the BAU_1 rate and NUMBITS_1 data bits, 8N1-style with
         /// no handshake. Returns true when the port was already open. A missing or non-numeric
-        /// setting throws inside the try and still returns true.
+        /// setting, or a port that cannot be opened, throws inside the try and returns false.
         /// </summary>
         public static bool InitSerialPort()
         {
@@ -64,6 +64,7 @@ namespace ControlWeight.BL
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                bRetorn = false;
                 return bRetorn;
             }
         }

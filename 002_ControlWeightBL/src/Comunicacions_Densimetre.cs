@@ -18,8 +18,8 @@ namespace ControlWeight.BL
 
         #region .. Metodes Serial Port Densimetre ..
         /// <summary>
-        /// Same rules as the scale's InitSerialPort: it returns true when already open or when the
-        /// configuration fails before Open.
+        /// Same rules as the scale's InitSerialPort: it returns true when already open, and false
+        /// when the configuration or Open fails.
         /// </summary>
         public static bool InitSerialPort()
         {
@@ -62,6 +62,7 @@ namespace ControlWeight.BL
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                bRetorn = false;
                 return bRetorn;
             }
         }

@@ -1,11 +1,13 @@
 using System.IO;
+using System.IO.Ports;
 using ControlWeight.BL;
 using Xunit;
 
 namespace ControlWeight.Tests
 {
     /// <summary>
-    /// J17, J18 and J22 against the device stand-ins at PORT_1 (scale) and PORT_2 (card reader).
+    /// J17, J18 and J22 against the device stand-ins at PORT_1 (scale) and PORT_2 (card reader),
+    /// and a port where no device is.
     /// </summary>
     public class SerialTests
     {
@@ -17,6 +19,20 @@ namespace ControlWeight.Tests
             Assert.Equal("024000", Comunicacions_Bascula.LecturaBufferBascula());
             Assert.True(Comunicacions_Bascula.CloseSerialPort());
             Assert.Null(Comunicacions_Bascula._serialPort);
+        }
+
+        [Fact]
+        public void BasculaAbsentNoConnecta()
+        {
+            Comunicacions_Bascula._serialPort = new SerialPort("/tmp/controlweight/cap-dispositiu");
+            try
+            {
+                Assert.False(Comunicacions_Bascula.InitSerialPort());
+            }
+            finally
+            {
+                Comunicacions_Bascula._serialPort = null;
+            }
         }
 
         [Fact]
