@@ -12,16 +12,20 @@ namespace ControlWeight.BL
             int longitudSalt = 4;
             bool bResultat = true;
             byte[] hashWithSaltBytes = Convert.FromBase64String(stringAverificar);
-            int salt = BitConverter.ToInt32(hashWithSaltBytes, 0);
+            // 24 bytes are the older form, 4 salt bytes and a SHA-1 hash; the rest are as
+            // GestioUsuaris.GeneradorDeHash makes them, 16 salt bytes and a PBKDF2 hash.
+            if (hashWithSaltBytes.Length != 24) longitudSalt = 16;
             byte[] hashBytes = new byte[hashWithSaltBytes.Length - longitudSalt];
             Array.Copy(hashWithSaltBytes, longitudSalt, hashBytes, 0, hashBytes.Length);
             byte[] plainText = UTF8Encoding.UTF8.GetBytes(textPerXifrar);
-            byte[] saltData = BitConverter.GetBytes(salt);
+            byte[] saltData = new byte[longitudSalt];
+            Array.Copy(hashWithSaltBytes, 0, saltData, 0, longitudSalt);
             byte[] plainTextWithSaltBytes = new byte[saltData.Length + plainText.Length];
             Array.Copy(saltData, 0, plainTextWithSaltBytes, 0, saltData.Length);
             Array.Copy(plainText, 0, plainTextWithSaltBytes, saltData.Length, plainText.Length);
             HashAlgorithm hash = new SHA1CryptoServiceProvider();
-            byte[] checkHashBytes = hash.ComputeHash(plainTextWithSaltBytes);
+            byte[] checkHashBytes = longitudSalt == 4 ? hash.ComputeHash(plainTextWithSaltBytes)
+                : new Rfc2898DeriveBytes(plainText, saltData, 100000, HashAlgorithmName.SHA256).GetBytes(32);
             for (int i = 0; i < checkHashBytes.Length; i++)
                 {
                 if (checkHashBytes[i] != hashBytes[i])

@@ -33,7 +33,7 @@ namespace ControlWeight.BL
             SmtpClient sc = new SmtpClient(ConfigurationManager.AppSettings["SMTP_HOST"]);
             sc.Port = 25;
             sc.EnableSsl = true; //Agregamos soporte SSL que es el que hace que se pueda enviar correo
-            sc.Credentials = new NetworkCredential("pesatge.avisos@mail.example", "YOUR_SMTP_PASSWORD");
+            sc.Credentials = new NetworkCredential("pesatge.avisos@mail.example", ConfigurationManager.AppSettings["SMTP_PASSWORD"]);
 
             try
             {
@@ -44,6 +44,8 @@ namespace ControlWeight.BL
             {
                 bRetorn = false;
             }
+            mm.Dispose();
+            sc.Dispose();
             return bRetorn;
         }
     }

@@ -9,7 +9,8 @@ namespace ControlWeight.BL
     public class GestioUsuaris
     {
 
-        static ServiceReference1.ServicioControlWeightClient client = new ServiceReference1.ServicioControlWeightClient();
+        static ServiceReference1.ServicioControlWeightClient clientCompartit = new ServiceReference1.ServicioControlWeightClient();
+        static ServiceReference1.ServicioControlWeightClient client { get { return General.ClientActiu(ref clientCompartit); } }
 
 
         public static Boolean GravarRegistre(string cTipus, Usuario user)
@@ -50,17 +51,14 @@ namespace ControlWeight.BL
             }
         public static string GeneradorDeHash(string textPerXifrar)
             {
-            int longitudSalt = 4;
+            // 16 salt bytes followed by a PBKDF2 hash (HMAC-SHA256, 100000 iterations, 32 bytes).
+            int longitudSalt = 16;
             string stringSortida;
             RandomNumberGenerator rng = RandomNumberGenerator.Create();
             byte[] salt = new byte[longitudSalt];
             rng.GetNonZeroBytes(salt);
             byte[] plainText = UTF8Encoding.UTF8.GetBytes(textPerXifrar);
-            byte[] plainTextWithSaltBytes = new byte[salt.Length + plainText.Length];
-            Array.Copy(salt, 0, plainTextWithSaltBytes, 0, salt.Length);
-            Array.Copy(plainText, 0, plainTextWithSaltBytes, salt.Length, plainText.Length);
-            HashAlgorithm hash = new SHA1CryptoServiceProvider();
-            byte[] hashBytes = hash.ComputeHash(plainTextWithSaltBytes);
+            byte[] hashBytes = new Rfc2898DeriveBytes(plainText, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32);
             byte[] hashWithSalt = new byte[salt.Length + hashBytes.Length];
             Array.Copy(salt, 0, hashWithSalt, 0, salt.Length);
             Array.Copy(hashBytes, 0, hashWithSalt, salt.Length, hashBytes.Length);

@@ -37,6 +37,7 @@ namespace ControlWeight.Tests
         public void HashVerifiesOnlyItsOwnPassword()
         {
             string hash = GestioUsuaris.GeneradorDeHash("secret");
+            Assert.Equal(48, Convert.FromBase64String(hash).Length);
             Assert.NotEqual(hash, GestioUsuaris.GeneradorDeHash("secret"));
             Assert.True(GeneradorHash.VerificaClau(hash, "secret"));
             Assert.False(GeneradorHash.VerificaClau(hash, "Secret"));
