@@ -77,7 +77,7 @@ namespace ControlWeight.BL
             {
                 try
                 {
-                    _serialPort.DiscardInBuffer();
+                    if (_serialPort.IsOpen) _serialPort.DiscardInBuffer();
                     _serialPort.Close();
                     _serialPort.Dispose();
                     _serialPort = null;
@@ -123,10 +123,10 @@ namespace ControlWeight.BL
         }
         /// <summary>
         /// Sends two write commands to the reader, for Block0 and Block1 of tg.Sector, and gathers
-        /// the replies in sRetorn. Exceptions are only logged to the console, so the caller gets no
-        /// result.
+        /// the replies in sRetorn. Returns false, with nothing sent, when a field of the card is
+        /// empty, and false when the port fails (the exception is logged to the console).
         /// </summary>
-        public static void GravacioBufferTargeta(Comunicacions_Densimetre.Targeta tg)
+        public static bool GravacioBufferTargeta(Comunicacions_Densimetre.Targeta tg)
         {
             string sRetorn = "";
             string sComanda;
@@ -163,7 +163,10 @@ namespace ControlWeight.BL
                     sList[0] = Convert.ToString(8);
                 }
 
-
+                if (sList[0] != null)
+                {
+                    return false;
+                }
                 #endregion
 
                 // Gravem la informació a la targeta del usuari
@@ -174,9 +177,9 @@ namespace ControlWeight.BL
                 string[] NewList = { "Qsl" + tg.Sector + "aaffffffffffffw" + tg.Block0 + "\r\n" };
                 sComanda = string.Concat(NewList);
                 _serialPort.WriteLine(sComanda);
-                // DiscardOutBuffer drops any bytes not yet sent. ReadExisting returns only what
-                // the reader has answered so far, with no wait after the write.
-                _serialPort.DiscardOutBuffer();
+                // The flush waits until the command is sent. ReadExisting returns only what the
+                // reader has answered so far, with no wait after the write.
+                _serialPort.BaseStream.Flush();
                 NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
                 sRetorn = string.Concat(NewList);
 
@@ -184,11 +187,11 @@ namespace ControlWeight.BL
                 NewList = new string[] { "l" + tg.Sector + "aaffffffffffffw" + tg.Block1 + "\r\n" };
                 sComanda = string.Concat(NewList);
                 _serialPort.WriteLine(sComanda);
-                _serialPort.DiscardOutBuffer();
+                _serialPort.BaseStream.Flush();
                 NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
                 sRetorn = string.Concat(NewList);
 
-                _serialPort.DiscardOutBuffer();
+                _serialPort.BaseStream.Flush();
                 NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
                 sRetorn = string.Concat(NewList);
 
@@ -203,10 +206,12 @@ namespace ControlWeight.BL
 
 
                 #endregion
+                return true;
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                return false;
             }
         }
         #endregion

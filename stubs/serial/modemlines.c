@@ -2,15 +2,11 @@
  * refuses their ioctls ("Inappropriate ioctl for device"), which Mono's SerialPort makes on open.
  * Loaded with LD_PRELOAD, this lets TIOCMGET, TIOCMSET, TIOCMBIS and TIOCMBIC succeed (TIOCMGET reads
  * no line set) and passes every other ioctl on.
- * It also makes an output flush (SerialPort.DiscardOutBuffer) wait for what was written instead of
- * dropping it, as a Windows serial write that returns only once sent: a pseudo-terminal would drop
- * bytes still on their way to the device stand-in.
  *   gcc -shared -fPIC -o modemlines.so modemlines.c -ldl */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
-#include <termios.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -31,15 +27,4 @@ int ioctl(int fd, unsigned long request, ...)
         return 0;
     }
     return real_ioctl(fd, request, arg);
-}
-
-int tcflush(int fd, int queue)
-{
-    static int (*real_tcflush)(int, int);
-
-    if (queue == TCOFLUSH)
-        return tcdrain(fd);
-    if (!real_tcflush)
-        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
-    return real_tcflush(fd, queue);
 }

@@ -43,13 +43,18 @@ namespace ControlWeight.Tests
             var targeta = new Comunicacions_Densimetre.Targeta
             {
                 DataEntrada = "13/12/2026", Entrada = "7", Matricula = "1234ABC", Palada = "3", Sector = "2",
-                Block0 = "00112233445566778899AABBCCDDEEFF", Block1 = "FFEEDDCCBBAA99887766554433221100"
+                Block0 = "00112233445566778899AABBCCDDEEFF", Block1 = "FFEEDDCCBBAA99887766554433221100", Block2 = "0", Block3 = "0"
             };
-            Comunicacions_Densimetre.GravacioBufferTargeta(targeta);
+            Assert.True(Comunicacions_Densimetre.GravacioBufferTargeta(targeta));
+            targeta.Sector = "";
+            Assert.False(Comunicacions_Densimetre.GravacioBufferTargeta(targeta));
             Assert.True(Comunicacions_Densimetre.CloseSerialPort());
             string rebut = File.ReadAllText("/tmp/controlweight/targeta.log");
             Assert.Contains("Qsl2aaffffffffffffw00112233445566778899AABBCCDDEEFF\r\n", rebut);
             Assert.Contains("l2aaffffffffffffwFFEEDDCCBBAA99887766554433221100\r\n", rebut);
+            Assert.DoesNotContain("Qslaaff", rebut);
+            targeta.Sector = "2";
+            Assert.False(Comunicacions_Densimetre.GravacioBufferTargeta(targeta));
         }
     }
 }
