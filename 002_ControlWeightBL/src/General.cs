@@ -8,7 +8,7 @@ namespace ControlWeight.BL
         {
             try
             {
-                double dNum = Convert.ToDouble(num);
+                double dNum = Double.Parse(num);
                 return true;
             }
             catch (Exception)
@@ -16,6 +16,20 @@ namespace ControlWeight.BL
 
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Returns the shared client, replaced by a new one when a failed call has left it
+        /// faulted, so that one failure does not refuse every later call.
+        /// </summary>
+        public static ServiceReference1.ServicioControlWeightClient ClientActiu(ref ServiceReference1.ServicioControlWeightClient client)
+        {
+            if (client.State == System.ServiceModel.CommunicationState.Faulted)
+            {
+                client.Abort();
+                client = new ServiceReference1.ServicioControlWeightClient();
+            }
+            return client;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ControlWeight.BL
     {
         public static bool GravarRegistre(string cTipus, Articulo artic)
         {
-            // A new service client is created on each call and is not closed here.
+            // A new service client is created on each call and closed before it returns.
             ServicioControlWeightClient client = new ServicioControlWeightClient();
             bool bRetorn = true;
 
@@ -50,6 +50,7 @@ namespace ControlWeight.BL
                     bRetorn = false;
                     break;
             }
+            client.Close();
             return (bRetorn);
         }
 
@@ -69,6 +70,7 @@ namespace ControlWeight.BL
                     bRetorn = true;
 
             }
+            client.Close();
             return bRetorn;
         }
     }

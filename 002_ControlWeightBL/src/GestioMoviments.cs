@@ -59,6 +59,7 @@ namespace ControlWeight.BL
                     }
                     break;
             }
+            svControlWeight.Close();
             return lRetorn;
         }
 
@@ -69,6 +70,7 @@ namespace ControlWeight.BL
             ServicioControlWeightClient svControlWeight = new ServicioControlWeightClient();
             // The next entry number is the service's value for that day plus one, so 5 gives 6.
             int nProperNumeroEntrada = svControlWeight.NombreEntradaDia(dData)+1;
+            svControlWeight.Close();
             return nProperNumeroEntrada;
         }
 

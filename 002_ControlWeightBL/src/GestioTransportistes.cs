@@ -5,11 +5,12 @@ namespace ControlWeight.BL
 {
     /// <summary>
     /// Unlike the other managers, it uses one static client shared by all calls, created the first
-    /// time the class is used.
+    /// time the class is used and replaced when a failed call leaves it faulted.
     /// </summary>
     public class GestioTransportistes
     {
-        static ServicioControlWeightClient client = new ServicioControlWeightClient();
+        static ServicioControlWeightClient clientCompartit = new ServicioControlWeightClient();
+        static ServicioControlWeightClient client { get { return General.ClientActiu(ref clientCompartit); } }
 
         public static bool GravarRegistre(string cTipus, Transportista trans)
         {

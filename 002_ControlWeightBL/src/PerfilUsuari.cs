@@ -4,7 +4,8 @@ namespace ControlWeight.BL
     {
     public class PerfilUsuari
         {
-        static ServiceReference1.ServicioControlWeightClient client = new ServiceReference1.ServicioControlWeightClient();
+        static ServiceReference1.ServicioControlWeightClient clientCompartit = new ServiceReference1.ServicioControlWeightClient();
+        static ServiceReference1.ServicioControlWeightClient client { get { return General.ClientActiu(ref clientCompartit); } }
         public static string NomPerfilUsuari(string usuari)
             {
             try
