@@ -81,7 +81,7 @@ namespace ControlWeight.BL
                 {
                     // Unread bytes are dropped so that no stale weight is left over for a later
                     // session.
-                    _serialPort.DiscardInBuffer();
+                    if (_serialPort.IsOpen) _serialPort.DiscardInBuffer();
                     _serialPort.Close();
                     _serialPort.Dispose();
                     _serialPort = null;

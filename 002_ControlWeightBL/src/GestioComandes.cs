@@ -42,6 +42,7 @@ namespace ControlWeight.BL
                     bRetorn = false;
                     break;
             }
+            client.Close();
             return (bRetorn);
         }
 
@@ -61,6 +62,7 @@ namespace ControlWeight.BL
                     bRetorn = true;
 
             }
+            client.Close();
             return bRetorn;
         }
     }

@@ -46,6 +46,7 @@ namespace ControlWeight.BL
                     bRetorn = false;
                     break;
             }
+            client.Close();
             return (bRetorn);
         }
 
@@ -65,6 +66,7 @@ namespace ControlWeight.BL
                     bRetorn = true;
 
             } 
+            client.Close();
             return bRetorn;
         }
     }

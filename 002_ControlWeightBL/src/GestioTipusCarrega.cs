@@ -21,6 +21,7 @@ namespace ControlWeight.BL
                     sRetorn = tipuscarrega.Descripcion;
 
             }
+            client.Close();
             return sRetorn;
         }
     }

@@ -45,6 +45,7 @@ namespace ControlWeight.BL
                     bRetorn = false;
                     break;
             }
+            client.Close();
             return (bRetorn);
         }
 
@@ -64,6 +65,7 @@ namespace ControlWeight.BL
                     bRetorn = true;
 
             }
+            client.Close();
             return bRetorn;
         }
     }
