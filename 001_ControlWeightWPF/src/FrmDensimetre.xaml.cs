@@ -12,7 +12,7 @@ namespace ControlWeight.WPF
     {
         /// <summary>
         /// One service client is created per window and used for every day query made while the
-        /// window is open.
+        /// window is open; it is closed with the window.
         /// </summary>
         ControlWeight.BL.ServiceReference1.ServicioControlWeightClient client = new BL.ServiceReference1.ServicioControlWeightClient();
 
@@ -83,7 +83,7 @@ namespace ControlWeight.WPF
                 bool IniciDades = NetegarFormulari(true);
                 dgDensimetre.Items.Clear();
                 dgDensimetre.ItemsSource = null;
-                Resultat = true;
+                Resultat = IniciDades;
             }
             catch (Exception Er)
             {
@@ -143,6 +143,11 @@ namespace ControlWeight.WPF
 
         }
 
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            client.Close();
+        }
+
         private void CalDensimetre_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
             if (ActualitzaGridDensimetre() == false)
@@ -171,28 +176,29 @@ namespace ControlWeight.WPF
                     MessageBox.Show("Error inicialització formulari", "Error");
                     return;
                 }
-                // SelectedCells indexes follow the XAML column order (whole-row selection): 0
+                // The reset above clears the grid's selection, so the cells are read through the
+                // columns of the kept item. Column indexes follow the XAML column order: 0
                 // Matrícula, 3 Transportista, 4 Observacions, 5–7 air, 8–10 immersion, 11–13
                 // density, 14 load type, 15 day entry. Reordering the columns changes which field
                 // gets which value.
-                tbEntDia.Text = (this.dgDensimetre.SelectedCells[15].Column.GetCellContent(item) as TextBlock).Text;
-                tbMatricula.Text = (this.dgDensimetre.SelectedCells[0].Column.GetCellContent(item) as TextBlock).Text;
+                tbEntDia.Text = (this.dgDensimetre.Columns[15].GetCellContent(item) as TextBlock).Text;
+                tbMatricula.Text = (this.dgDensimetre.Columns[0].GetCellContent(item) as TextBlock).Text;
 
-                tbPesA1.Text = (this.dgDensimetre.SelectedCells[5].Column.GetCellContent(item) as TextBlock).Text;
-                tbPesA2.Text = (this.dgDensimetre.SelectedCells[6].Column.GetCellContent(item) as TextBlock).Text;
-                tbPesA3.Text = (this.dgDensimetre.SelectedCells[7].Column.GetCellContent(item) as TextBlock).Text;
-                tbPesI1.Text = (this.dgDensimetre.SelectedCells[8].Column.GetCellContent(item) as TextBlock).Text;
-                tbPesI2.Text = (this.dgDensimetre.SelectedCells[9].Column.GetCellContent(item) as TextBlock).Text;
-                tbPesI3.Text = (this.dgDensimetre.SelectedCells[10].Column.GetCellContent(item) as TextBlock).Text;
-                tbDens1.Text = (this.dgDensimetre.SelectedCells[11].Column.GetCellContent(item) as TextBlock).Text;
-                tbDens2.Text = (this.dgDensimetre.SelectedCells[12].Column.GetCellContent(item) as TextBlock).Text;
-                tbDens3.Text = (this.dgDensimetre.SelectedCells[13].Column.GetCellContent(item) as TextBlock).Text;
+                tbPesA1.Text = (this.dgDensimetre.Columns[5].GetCellContent(item) as TextBlock).Text;
+                tbPesA2.Text = (this.dgDensimetre.Columns[6].GetCellContent(item) as TextBlock).Text;
+                tbPesA3.Text = (this.dgDensimetre.Columns[7].GetCellContent(item) as TextBlock).Text;
+                tbPesI1.Text = (this.dgDensimetre.Columns[8].GetCellContent(item) as TextBlock).Text;
+                tbPesI2.Text = (this.dgDensimetre.Columns[9].GetCellContent(item) as TextBlock).Text;
+                tbPesI3.Text = (this.dgDensimetre.Columns[10].GetCellContent(item) as TextBlock).Text;
+                tbDens1.Text = (this.dgDensimetre.Columns[11].GetCellContent(item) as TextBlock).Text;
+                tbDens2.Text = (this.dgDensimetre.Columns[12].GetCellContent(item) as TextBlock).Text;
+                tbDens3.Text = (this.dgDensimetre.Columns[13].GetCellContent(item) as TextBlock).Text;
 
-                tbCodTrans.Text = (this.dgDensimetre.SelectedCells[3].Column.GetCellContent(item) as TextBlock).Text;
+                tbCodTrans.Text = (this.dgDensimetre.Columns[3].GetCellContent(item) as TextBlock).Text;
                 tbDescTrans.Text = GestioTransportistes.ConsultarTransportista(tbCodTrans.Text);
-                tbCodTC.Text = (this.dgDensimetre.SelectedCells[14].Column.GetCellContent(item) as TextBlock).Text;
+                tbCodTC.Text = (this.dgDensimetre.Columns[14].GetCellContent(item) as TextBlock).Text;
                 tbDescTC.Text = GestioTipusCarrega.ConsultarTipusCarrega(tbCodTC.Text);
-                tbObsDens.Text = (this.dgDensimetre.SelectedCells[4].Column.GetCellContent(item) as TextBlock).Text;
+                tbObsDens.Text = (this.dgDensimetre.Columns[4].GetCellContent(item) as TextBlock).Text;
 
             }
             catch (Exception Er)

@@ -57,8 +57,10 @@ namespace ControlWeight.WPF
                         }
                         else
                         {
-                            // No known profile leaves sMenusPerfilUsuari unset.
+                            // No known profile leaves sMenusPerfilUsuari unset, so the menus are
+                            // not explored.
                             Application.Current.Shutdown(-1);
+                            return;
                         }   
                     }
                 }
@@ -77,8 +79,8 @@ namespace ControlWeight.WPF
         }
 
         /// <summary>
-        /// The Uid check runs once per child item, so only items that have children can be
-        /// disabled. Leaf items keep their state and are reached only through their parent.
+        /// The Uid check runs once per child item for items that have children, and once for a leaf
+        /// item that has a Uid. A leaf without a Uid is reached only through its parent.
         /// </summary>
         private void Explora(object o)
         {
@@ -93,6 +95,10 @@ namespace ControlWeight.WPF
                     }
                     break;
                 case "MenuItem":
+                    if (((MenuItem)o).Items.Count == 0 && ((MenuItem)o).Uid != "" && sMenusPerfilUsuari.IndexOf(((MenuItem)o).Uid) < 0)
+                    {
+                        ((MenuItem)o).IsEnabled = false;
+                    }
                     foreach (object x in ((MenuItem)o).Items)
                     {
                         if (sMenusPerfilUsuari.IndexOf(((MenuItem)o).Uid) < 0)

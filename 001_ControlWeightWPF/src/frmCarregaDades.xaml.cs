@@ -39,6 +39,7 @@ namespace ControlWeight.WPF
                     // record; e.g. a 21,900-byte file gives a maximum of 100.
                     float iLong = fitxer.Length / 219f;
                     pbRegistres.Maximum = System.Convert.ToInt32(Math.Truncate((double)iLong));
+                    pbRegistres.Value = 0;
 
                     DispatcherTimer dispatcherTimer = new DispatcherTimer();
                     dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
@@ -47,9 +48,8 @@ namespace ControlWeight.WPF
                     dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, System.Convert.ToInt32(Math.Round((double)iLong) / 100d));
                     dispatcherTimer.Start();
 
-                    // Reads the configured path, not the text box, so an edited path only decides
-                    // whether loading runs at all.
-                    aResultats = GestioFitxersExterns.LlegirFitxerMat(directoriTreball + "\\" + fitxerDadesMAT, aResultats);
+                    // Reads the file that the text box names, the one the progress is sized from.
+                    aResultats = GestioFitxersExterns.LlegirFitxerMat(tbFitHost.Text, aResultats);
 
                     tbRegProv.Text = aResultats[0, 2];
                     tbRegTrans.Text = aResultats[1, 2];
@@ -65,8 +65,8 @@ namespace ControlWeight.WPF
         }
 
         /// <summary>
-        /// Advances the bar one step per tick; once it reaches the maximum the total shows the sum
-        /// of the five loaded counts instead of the bar value.
+        /// Advances the bar one step per tick; once it reaches the maximum the timer stops and the
+        /// total shows the sum of the five loaded counts instead of the bar value.
         /// </summary>
         private void dispatcherTimer_Tick(object sender, EventArgs e)
         {
@@ -74,6 +74,7 @@ namespace ControlWeight.WPF
             tbRegTotals.Text = pbRegistres.Value.ToString();
             if (pbRegistres.Value >= pbRegistres.Maximum)
             {
+                ((DispatcherTimer)sender).Stop();
                 // Column 2 of each row holds a record count as text, so each must parse as an
                 // integer here.
                 tbRegTotals.Text = (System.Convert.ToInt32(aResultats[0, 2]) +

@@ -16,7 +16,7 @@ namespace ControlWeight.WPF
     {
         /// <summary>
         /// A single WCF client is shared by all service calls this window makes for its whole
-        /// lifetime.
+        /// lifetime, and closed with the window.
         /// </summary>
         ServicioControlWeightClient client = new ServicioControlWeightClient();
 
@@ -210,6 +210,11 @@ namespace ControlWeight.WPF
             return;
         }
 
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            client.Close();
+        }
+
         /// <summary>
         /// Obrir calendari per la data d'entrada
         /// </summary>
@@ -262,7 +267,7 @@ namespace ControlWeight.WPF
                 MessageBox.Show("Selecció data sortida errònia.", "Data sortida", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
-            tbDataSortida.Text = String.Format(calSortida.SelectedDate.ToString(), "d");
+            tbDataSortida.Text = calSortida.SelectedDate.Value.ToString("dd/MM/yyyy");
             calSortida.Visibility = Visibility.Hidden;
 
         }
@@ -441,8 +446,7 @@ namespace ControlWeight.WPF
 
                 }
                 // The plant code comes from the FABRICA app setting. If the key is missing,
-                // ToString throws; here it lands in the catch, but in the delete handler nothing
-                // catches it.
+                // ToString throws and lands in the catch, here and in the delete handler.
                 xMoviment.Fabrica = System.Configuration.ConfigurationManager.AppSettings["FABRICA"].ToString();
                 xMoviment.Fecha = Convert.ToDateTime(tbDataEntrada.Text);
 
@@ -587,24 +591,31 @@ namespace ControlWeight.WPF
         /// <param name="e"></param>
         private void btEliminar_Click(object sender, RoutedEventArgs e)
         {
-            if (tbEntradaAnual.Text != null && tbEntradaAnual.Text != "")
+            try
             {
-                Movimiento xMoviment = new Movimiento();
-                xMoviment.Fabrica = System.Configuration.ConfigurationManager.AppSettings["FABRICA"].ToString();
-                xMoviment.nMovim= Convert.ToInt32(tbEntradaAnual.Text);
+                if (tbEntradaAnual.Text != null && tbEntradaAnual.Text != "")
+                {
+                    Movimiento xMoviment = new Movimiento();
+                    xMoviment.Fabrica = System.Configuration.ConfigurationManager.AppSettings["FABRICA"].ToString();
+                    xMoviment.nMovim= Convert.ToInt32(tbEntradaAnual.Text);
 
-                // The delete sends only the plant code and the yearly movement number; no date or
-                // day number is sent.
-                if (GestioMoviments.GravarRegistre("D", xMoviment))
-                {
-                    MessageBox.Show("Registre esborrat correctament");
-                    NetegarFormulari(true);
-                    ActualitzaGridMoviments();
+                    // The delete sends only the plant code and the yearly movement number; no date or
+                    // day number is sent.
+                    if (GestioMoviments.GravarRegistre("D", xMoviment))
+                    {
+                        MessageBox.Show("Registre esborrat correctament");
+                        NetegarFormulari(true);
+                        ActualitzaGridMoviments();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Gravació Registre Incorrecte");
+                    }
                 }
-                else
-                {
-                    MessageBox.Show("Gravació Registre Incorrecte");
-                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Dades errònies o falten dades. " + ex.ToString());
             }
         }
 
@@ -638,7 +649,7 @@ namespace ControlWeight.WPF
             {
                 lblConexio.Content = "Connectat";
                 xCadena = Comunicacions_Bascula.LecturaBufferBascula();
-                if (xCadena == "")
+                if (!General.IsNumeric(xCadena))
                 {
                     tbPesEntrada.Text = "";
                 }
@@ -732,7 +743,7 @@ namespace ControlWeight.WPF
             {
                 lblConexio.Content = "Connectat";
                 xCadena = Comunicacions_Bascula.LecturaBufferBascula();
-                if (xCadena == "")
+                if (!General.IsNumeric(xCadena))
                 {
                     tbPesSortida.Text = "";
                 }

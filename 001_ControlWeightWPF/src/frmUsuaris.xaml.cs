@@ -34,6 +34,7 @@ namespace ControlWeight.WPF
             cbPerfils.DisplayMemberPath = "descripcio";
             cbPerfils.SelectedValuePath = "codi";
             cbPerfils.ItemsSource = wcfCW.LlistaPerfils();
+            wcfCW.Close();
 
             //Posem en visualització els registres d'usuaris
            ActualitzaGridUsuaris(sTipus);
@@ -323,6 +324,12 @@ namespace ControlWeight.WPF
             if (String.IsNullOrEmpty(tbPassAct.Password))
             {
                 MessageBox.Show("Password usuari obligatori", "Error");
+                resultat = false;
+            }
+
+            if (cbPerfils.SelectedValue == null)
+            {
+                MessageBox.Show("Perfil usuari obligatori", "Error");
                 resultat = false;
             }
 
