@@ -869,8 +869,8 @@ namespace ControlWeight.WCF {
                         numEntrada = q.NumeroDia;
                     }
                 } catch(Exception ex) {
-                    if(ex.ToString() == "")
-                        numEntrada = 0;
+                    Console.WriteLine(ex.ToString());
+                    throw;
                 }
             }
             return numEntrada;
