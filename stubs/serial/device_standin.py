@@ -1,12 +1,16 @@
 # Stand-in for a serial device (the scale on PORT_1, the card reader on PORT_2): opens a
 # pseudo-terminal pair, links its far end at the path that the setting names, writes the device's
 # frame (e.g. "ST, 024000kg" for the scale) every tenth of a second, and appends what it receives
-# to a record file.
+# to a record file. Frames that nobody reads are dropped before the queue fills, as on a line with
+# no port open: a full queue would cut a frame in two.
 #   python3 device_standin.py LINK RECORD FRAME
+import fcntl
 import os
 import pty
 import select
+import struct
 import sys
+import termios
 import tty
 
 
@@ -25,6 +29,8 @@ def main():
             if llegibles:
                 rebut.write(os.read(master, 4096))
             else:
+                if struct.unpack("i", fcntl.ioctl(slave, termios.FIONREAD, b"\0\0\0\0"))[0] > 2048:
+                    termios.tcflush(slave, termios.TCIFLUSH)
                 try:
                     os.write(master, trama)
                 except BlockingIOError:
