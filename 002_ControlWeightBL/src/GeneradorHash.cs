@@ -6,6 +6,15 @@ namespace ControlWeight.BL
     {
     public class GeneradorHash
         {
+        /// <summary>
+        /// PBKDF2 hash of a password (HMAC-SHA256, 100000 iterations, 32 bytes), the form that
+        /// GestioUsuaris.GeneradorDeHash stores after its salt and VerificaClau checks.
+        /// </summary>
+        public static byte[] DerivaClau(byte[] plainText, byte[] salt)
+            {
+            return new Rfc2898DeriveBytes(plainText, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32);
+            }
+
         public static Boolean VerificaClau(string textPerDesXifrar, string textPerXifrar)
             {
             string stringAverificar = textPerDesXifrar;
@@ -25,7 +34,7 @@ namespace ControlWeight.BL
             Array.Copy(plainText, 0, plainTextWithSaltBytes, saltData.Length, plainText.Length);
             HashAlgorithm hash = new SHA1CryptoServiceProvider();
             byte[] checkHashBytes = longitudSalt == 4 ? hash.ComputeHash(plainTextWithSaltBytes)
-                : new Rfc2898DeriveBytes(plainText, saltData, 100000, HashAlgorithmName.SHA256).GetBytes(32);
+                : DerivaClau(plainText, saltData);
             for (int i = 0; i < checkHashBytes.Length; i++)
                 {
                 if (checkHashBytes[i] != hashBytes[i])

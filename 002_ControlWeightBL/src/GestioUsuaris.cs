@@ -51,14 +51,14 @@ namespace ControlWeight.BL
             }
         public static string GeneradorDeHash(string textPerXifrar)
             {
-            // 16 salt bytes followed by a PBKDF2 hash (HMAC-SHA256, 100000 iterations, 32 bytes).
+            // 16 salt bytes followed by the PBKDF2 hash of GeneradorHash.DerivaClau.
             int longitudSalt = 16;
             string stringSortida;
             RandomNumberGenerator rng = RandomNumberGenerator.Create();
             byte[] salt = new byte[longitudSalt];
             rng.GetNonZeroBytes(salt);
             byte[] plainText = UTF8Encoding.UTF8.GetBytes(textPerXifrar);
-            byte[] hashBytes = new Rfc2898DeriveBytes(plainText, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32);
+            byte[] hashBytes = GeneradorHash.DerivaClau(plainText, salt);
             byte[] hashWithSalt = new byte[salt.Length + hashBytes.Length];
             Array.Copy(salt, 0, hashWithSalt, 0, salt.Length);
             Array.Copy(hashBytes, 0, hashWithSalt, salt.Length, hashBytes.Length);
