@@ -793,8 +793,6 @@ namespace ControlWeight.WCF {
                     aux.Tipo_Unidad = dbMov.Tipo_Unidad;
                     aux.Lugar_Descarga = dbMov.Lugar_Descarga;
                     aux.Comentarios = dbMov.Comentarios;
-                    aux.HoraEntrada = dbMov.HoraEntrada;
-                    aux.Comentarios = dbMov.Comentarios;
                     m_movim.Add(aux);
                 } catch(Exception ex) {
                     Console.WriteLine(ex.ToString());
