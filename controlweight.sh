@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # ControlWeight: install, database, service and tests on Debian.
 #   bash controlweight.sh test      installs what is missing, builds the solution, runs the tests
-#   bash controlweight.sh service   starts PostgreSQL (database made from 003's SQL when absent), then the service
+#   bash controlweight.sh service   starts PostgreSQL (database made from ControlWeight.WCF's SQL when absent), then the service
 #   bash controlweight.sh smtp      starts the SMTP stand-in in the foreground (messages in /tmp/controlweight/mail/)
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -34,11 +34,11 @@ database() {
     fi
     if ! psql_pg -tc "SELECT 1 FROM pg_database WHERE datname = 'ControlWeight'" | grep -q 1; then
         psql_pg -c 'CREATE DATABASE "ControlWeight" OWNER controlweight'
-        PGPASSWORD=controlweight psql -q -v ON_ERROR_STOP=1 -h localhost -U controlweight -d ControlWeight -f 003_ControlWeightWCF/ControlWeight.sql
+        PGPASSWORD=controlweight psql -q -v ON_ERROR_STOP=1 -h localhost -U controlweight -d ControlWeight -f ControlWeight.WCF/ControlWeight.sql
     fi
 }
 
-service_exe=003_ControlWeightWCF/bin/Debug/net48/ControlWeight.WCF.exe
+service_exe=ControlWeight.WCF/bin/Debug/net48/ControlWeight.WCF.exe
 run=/tmp/controlweight
 
 smtp() {
@@ -53,7 +53,7 @@ case "${1:-}" in
     service)
         install
         database
-        dotnet build -v q 003_ControlWeightWCF/ControlWeight.WCF.csproj
+        dotnet build -v q ControlWeight.WCF/ControlWeight.WCF.csproj
         exec mono "$service_exe"
         ;;
     test)
