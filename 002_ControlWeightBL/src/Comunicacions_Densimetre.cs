@@ -138,29 +138,29 @@ namespace ControlWeight.BL
                 #region .. Revisar la informació a gravar
                 if (string.IsNullOrEmpty(tg.DataEntrada))
                 {
-                    sList[0] = Convert.ToString(1);
+                    sList[0] = "1";
                 }
                 else if (string.IsNullOrEmpty(tg.Entrada))
                 {
-                    sList[0] = Convert.ToString(2);
+                    sList[0] = "2";
                 }
                 else if (string.IsNullOrEmpty(tg.Matricula))
                 {
-                    sList[0] = Convert.ToString(3);
+                    sList[0] = "3";
                 }
                 else if (string.IsNullOrEmpty(tg.Palada))
                 {
-                    sList[0] = Convert.ToString(6);
+                    sList[0] = "6";
                 }
                 else if (string.IsNullOrEmpty(tg.Sector))
                 {
-                    sList[0] = Convert.ToString(7);
+                    sList[0] = "7";
                 }
                 else if (string.IsNullOrEmpty(tg.Block0) || string.IsNullOrEmpty(tg.Block1) ||
                     string.IsNullOrEmpty(tg.Block2) || string.IsNullOrEmpty(tg.Block3)
                     )
                 {
-                    sList[0] = Convert.ToString(8);
+                    sList[0] = "8";
                 }
 
                 if (sList[0] != null)
@@ -174,26 +174,21 @@ namespace ControlWeight.BL
 
                 // Gravem el sector 1
 
-                string[] NewList = { "Qsl" + tg.Sector + "aaffffffffffffw" + tg.Block0 + "\r\n" };
-                sComanda = string.Concat(NewList);
+                sComanda = "Qsl" + tg.Sector + "aaffffffffffffw" + tg.Block0 + "\r\n";
                 _serialPort.WriteLine(sComanda);
                 // The flush waits until the command is sent. ReadExisting returns only what the
                 // reader has answered so far, with no wait after the write.
                 _serialPort.BaseStream.Flush();
-                NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
-                sRetorn = string.Concat(NewList);
+                sRetorn = sRetorn + _serialPort.ReadExisting();
 
                 // The second command has no "Qs" prefix and writes Block1 to the same sector.
-                NewList = new string[] { "l" + tg.Sector + "aaffffffffffffw" + tg.Block1 + "\r\n" };
-                sComanda = string.Concat(NewList);
+                sComanda = "l" + tg.Sector + "aaffffffffffffw" + tg.Block1 + "\r\n";
                 _serialPort.WriteLine(sComanda);
                 _serialPort.BaseStream.Flush();
-                NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
-                sRetorn = string.Concat(NewList);
+                sRetorn = sRetorn + _serialPort.ReadExisting();
 
                 _serialPort.BaseStream.Flush();
-                NewList = new string[] { sRetorn + _serialPort.ReadExisting() };
-                sRetorn = string.Concat(NewList);
+                sRetorn = sRetorn + _serialPort.ReadExisting();
 
 
                 // After 2 seconds, the collected replies are echoed back to the port only if

@@ -35,8 +35,8 @@ namespace ControlWeight.BL
                         prov.Fabrica = sLinia.Substring(0, 2);
                         // Codes are taken untrimmed for PR, TR and AR, padding included, but
                         // trimmed for TU. The lookup and update must see the same form.
-                        prov.Codigo = sLinia.Substring(20, 5).ToString();
-                        prov.Descripcion = sLinia.Substring(26, 50).ToString();
+                        prov.Codigo = sLinia.Substring(20, 5);
+                        prov.Descripcion = sLinia.Substring(26, 50);
 
                         if (GestioProveidors.ConsultarRegistre(prov))
                         {
@@ -56,8 +56,8 @@ namespace ControlWeight.BL
                         Transportista trans = new Transportista();
 
                         trans.Fabrica = sLinia.Substring(0, 2);
-                        trans.Codigo = sLinia.Substring(20, 5).ToString();
-                        trans.Descripcion = sLinia.Substring(26, 50).ToString();
+                        trans.Codigo = sLinia.Substring(20, 5);
+                        trans.Descripcion = sLinia.Substring(26, 50);
                         if (GestioTransportistes.ConsultarRegistre(trans))
                         {
                             GestioTransportistes.GravarRegistre("U", trans);
@@ -73,8 +73,8 @@ namespace ControlWeight.BL
                     case "AR":
                         Articulo artic = new Articulo();
                         artic.Fabrica = sLinia.Substring(0, 2);
-                        artic.Codigo = sLinia.Substring(20, 5).ToString();
-                        artic.Descripcion = sLinia.Substring(26, 50).ToString();
+                        artic.Codigo = sLinia.Substring(20, 5);
+                        artic.Descripcion = sLinia.Substring(26, 50);
 
                         if (GestioArticles.ConsultarRegistre(artic))
                         {
@@ -91,8 +91,8 @@ namespace ControlWeight.BL
                     case "TU":
                         Unidad unit = new Unidad();
                         unit.Fabrica = sLinia.Substring(0, 2);
-                        unit.Codigo = sLinia.Substring(20, 5).Trim().ToString();
-                        unit.Descripcion = sLinia.Substring(26, 50).Trim().ToString();
+                        unit.Codigo = sLinia.Substring(20, 5).Trim();
+                        unit.Descripcion = sLinia.Substring(26, 50).Trim();
 
                         if (GestioTipusUnitat.ConsultarRegistre(unit))
                         {
@@ -128,7 +128,7 @@ namespace ControlWeight.BL
                         // than to zero.
                         if (string.IsNullOrEmpty(sLinia.Substring(133, 6).Trim()))
                         {
-                            com.Numero_Bultos = default(double?);
+                            com.Numero_Bultos = null;
                         }
                         else
                         {
@@ -137,7 +137,7 @@ namespace ControlWeight.BL
 
                         if (string.IsNullOrEmpty(sLinia.Substring(139, 10).Trim()))
                         {
-                            com.Cantidad_Entregada = default(double?);
+                            com.Cantidad_Entregada = null;
                         }
                         else
                         {

@@ -36,8 +36,7 @@ namespace ControlWeight.BL
 
         public static List<Usuario> LlistaUsuaris()
             {
-            List<Usuario> lChoicesList = new List<Usuario>();
-            lChoicesList = (client.LlistaUsuaris()).ToList();
+            List<Usuario> lChoicesList = client.LlistaUsuaris().ToList();
             return lChoicesList;
             }
         public static Boolean ConsultarRegistre(Usuario user)
