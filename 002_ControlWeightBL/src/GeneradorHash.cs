@@ -15,9 +15,8 @@ namespace ControlWeight.BL
             return new Rfc2898DeriveBytes(plainText, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32);
             }
 
-        public static Boolean VerificaClau(string textPerDesXifrar, string textPerXifrar)
+        public static Boolean VerificaClau(string stringAverificar, string textPerXifrar)
             {
-            string stringAverificar = textPerDesXifrar;
             int longitudSalt = 4;
             bool bResultat = true;
             byte[] hashWithSaltBytes = Convert.FromBase64String(stringAverificar);

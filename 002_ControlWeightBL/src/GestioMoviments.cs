@@ -63,7 +63,7 @@ namespace ControlWeight.BL
             return lRetorn;
         }
 
-        /*Aquesta funció serveix per obtenir el nombre entrada que li correspon al proper moviment, i que es compa禰i amb
+        /*Aquesta funció serveix per obtenir el nombre entrada que li correspon al proper moviment, i que es compagini amb
          * la resta del dia*/
         public static int ProperNombreEntrada(DateTime dData)
         {
@@ -87,24 +87,24 @@ namespace ControlWeight.BL
         }
 
         /*Aquesta funció serveix per calcular el promig de densitat*/
-        public static double CalculPromigDensitat(string wk1, string wk2, string wk3)
+        public static double CalculPromigDensitat(string sDensitat1, string sDensitat2, string sDensitat3)
         {
             double  dPromigDensitatMOSNO = 0;
             int nTotDensitat = 0;
 
-            if (!string.IsNullOrEmpty(wk1))
+            if (!string.IsNullOrEmpty(sDensitat1))
             {
-                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(wk1));
+                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(sDensitat1));
                 nTotDensitat++;
             }
-            if (!string.IsNullOrEmpty(wk2))
+            if (!string.IsNullOrEmpty(sDensitat2))
             {
-                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(wk2));
+                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(sDensitat2));
                 nTotDensitat++;
             }
-            if (!string.IsNullOrEmpty(wk3))
+            if (!string.IsNullOrEmpty(sDensitat3))
             {
-                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(wk3));
+                dPromigDensitatMOSNO = dPromigDensitatMOSNO + (Convert.ToDouble(sDensitat3));
                 nTotDensitat++;
             }
             // Only non-empty readings count, so "850", "900" and "" give 1750 / 2 / 1000 = 0.875,
