@@ -7,7 +7,7 @@ using Xunit;
 namespace ControlWeight.Tests
 {
     /// <summary>
-    /// J1-J11: each operation group of the service, through 002's generated client against the running host.
+    /// J1-J11: each operation group of the service, through the business layer's generated client against the running host.
     /// </summary>
     public class ServeiTests
     {
