@@ -80,10 +80,9 @@ namespace ControlWeight.WPF
             bool Resultat;
             try
             {
-                bool IniciDades = NetegarFormulari(true);
+                Resultat = NetegarFormulari(true);
                 dgDensimetre.Items.Clear();
                 dgDensimetre.ItemsSource = null;
-                Resultat = IniciDades;
             }
             catch (Exception Er)
             {

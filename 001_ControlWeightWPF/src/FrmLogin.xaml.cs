@@ -26,10 +26,10 @@ namespace ControlWeight.WPF
         {
             acceptat = false;
             // A null result means the user code is unknown.
-            var varuser = GestioUsuaris.ClauUsuari(tbUsuari.Text);
-            if (varuser != null)
+            var varClau = GestioUsuaris.ClauUsuari(tbUsuari.Text);
+            if (varClau != null)
             {
-                if (GeneradorHash.VerificaClau(varuser, tbPassword.Password))
+                if (GeneradorHash.VerificaClau(varClau, tbPassword.Password))
                 {
                     acceptat = true;
                 }
@@ -98,9 +98,9 @@ namespace ControlWeight.WPF
             }
             else
             {
-                var varuser = GestioUsuaris.ClauUsuari(tbUsuari.Text);
+                var varClau = GestioUsuaris.ClauUsuari(tbUsuari.Text);
                 // The current password must verify before the change form opens.
-                if (GeneradorHash.VerificaClau(varuser, tbPassword.Password))
+                if (GeneradorHash.VerificaClau(varClau, tbPassword.Password))
                 {
                     ControlWeight.WPF.frmUsuaris xfrm = new frmUsuaris();
                     // frmUsuaris receives "CP" immediately followed by the user code, with no

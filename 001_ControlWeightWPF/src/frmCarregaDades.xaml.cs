@@ -38,14 +38,14 @@ namespace ControlWeight.WPF
                     // The progress bar estimates record count from file size at 219 bytes per
                     // record; e.g. a 21,900-byte file gives a maximum of 100.
                     float iLong = fitxer.Length / 219f;
-                    pbRegistres.Maximum = System.Convert.ToInt32(Math.Truncate((double)iLong));
+                    pbRegistres.Maximum = System.Convert.ToInt32(Math.Truncate(iLong));
                     pbRegistres.Value = 0;
 
                     DispatcherTimer dispatcherTimer = new DispatcherTimer();
                     dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
                     // Interval in milliseconds is about one hundredth of the estimated record
                     // count, so 100 records gives 1 ms; under 50 records rounds to 0.
-                    dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, System.Convert.ToInt32(Math.Round((double)iLong) / 100d));
+                    dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, System.Convert.ToInt32(Math.Round(iLong) / 100d));
                     dispatcherTimer.Start();
 
                     // Reads the file that the text box names, the one the progress is sized from.

@@ -138,15 +138,15 @@ namespace ControlWeight.WPF
                 {
                     dgMoviments.Items.Add(new
                     {
-                        DiaEnt = (int)m.NumeroDia,
-                        AnualEnt = (int)m.nMovim,
-                        HoraEnt = (string)m.HoraEntrada,
-                        HoraSortida = (string)m.HoraSalida,
-                        Cami = (string)m.Matricula,
-                        Article = (string)m.TipoCarga,
-                        PesEnt = (double?)m.PesoEntrada,
-                        PesSor = (double?)m.PesoSalida,
-                        NetEnt = (double?)m.Diferencia
+                        DiaEnt = m.NumeroDia,
+                        AnualEnt = m.nMovim,
+                        HoraEnt = m.HoraEntrada,
+                        HoraSortida = m.HoraSalida,
+                        Cami = m.Matricula,
+                        Article = m.TipoCarga,
+                        PesEnt = m.PesoEntrada,
+                        PesSor = m.PesoSalida,
+                        NetEnt = m.Diferencia
 
                     });
                     // The result is set to true again for each row, so a day with rows reports
@@ -434,7 +434,7 @@ namespace ControlWeight.WPF
                 {
                     xOpcio = "I";
                     xMoviment.NumeroDia = xNouIndex;
-                    xMoviment.HoraEntrada = String.Format(DateTime.Now.ToString("HH:mm"));
+                    xMoviment.HoraEntrada = DateTime.Now.ToString("HH:mm");
                 }
                 else
                 {
@@ -633,7 +633,7 @@ namespace ControlWeight.WPF
             // Comprovar hora sortida
             if (General.IsNumeric(tbPesSortida.Text) && (tbHoraSortida.Text == null || tbHoraSortida.Text == ""))
             {
-                tbHoraSortida.Text = String.Format(DateTime.Now.ToString("HH:mm"));
+                tbHoraSortida.Text = DateTime.Now.ToString("HH:mm");
             }
         }
 

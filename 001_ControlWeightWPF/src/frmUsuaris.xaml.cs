@@ -185,31 +185,31 @@ namespace ControlWeight.WPF
             try
             {
                 //Recollim la fila seleccionada en la dataGrid
-                object get = dgUsuaris.SelectedItem;
+                object item = dgUsuaris.SelectedItem;
 
                 // Clearing the grid's items resets the selection and raises this event with no
                 // selected row.
-                if (get == null)
+                if (item == null)
                 {
                     return;
                 }
 
                 //Recollim el codi de l'usuari
-                tbIdUser.Text = ((dgUsuaris.SelectedCells[0].Column.GetCellContent(get)) as TextBlock).Text;
+                tbIdUser.Text = ((dgUsuaris.SelectedCells[0].Column.GetCellContent(item)) as TextBlock).Text;
 
                 //Nom de l'usuari
-                tbNomUser.Text = ((dgUsuaris.SelectedCells[1].Column.GetCellContent(get)) as TextBlock).Text;
+                tbNomUser.Text = ((dgUsuaris.SelectedCells[1].Column.GetCellContent(item)) as TextBlock).Text;
 
                 //eMail, perfil, estat i password de l'usuari
-                tbMailUser.Text = ((dgUsuaris.SelectedCells[4].Column.GetCellContent(get)) as TextBlock).Text;
+                tbMailUser.Text = ((dgUsuaris.SelectedCells[4].Column.GetCellContent(item)) as TextBlock).Text;
                 cbPerfils.SelectedValue = PerfilUsuari.NomPerfilUsuari(tbIdUser.Text).ToString();
-                cbPerfils.Text = PerfilUsuari.DescPerfilUsuari(((dgUsuaris.SelectedCells[2].Column.GetCellContent(get)) as TextBlock).Text);
+                cbPerfils.Text = PerfilUsuari.DescPerfilUsuari(((dgUsuaris.SelectedCells[2].Column.GetCellContent(item)) as TextBlock).Text);
                 // The grid shows the bool as "True" or "False", which Convert.ToBoolean parses
                 // back.
-                ckbEstatUser.IsChecked = Convert.ToBoolean(((dgUsuaris.SelectedCells[3].Column.GetCellContent(get)) as TextBlock).Text);
+                ckbEstatUser.IsChecked = Convert.ToBoolean(((dgUsuaris.SelectedCells[3].Column.GetCellContent(item)) as TextBlock).Text);
                 // This is the stored value, not typed text. An update without a new password
                 // writes it back unchanged.
-                tbPassAct.Password = ((dgUsuaris.SelectedCells[5].Column.GetCellContent(get)) as TextBlock).Text;
+                tbPassAct.Password = ((dgUsuaris.SelectedCells[5].Column.GetCellContent(item)) as TextBlock).Text;
 
             }
             catch (Exception)
